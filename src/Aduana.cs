@@ -50,8 +50,8 @@ namespace PRIDAZO.ControlVentas
                 // One log file per local calendar day. All calls made on the same day append to
                 // it.
                 string file = "Aduana_" + DateTime.Now.ToString("yyyyMMdd") + ".log";
-                // The log directory is not created here. If it is missing, the write throws and
-                // the entry is dropped silently by the empty catch.
+                //Si no existe el directorio lo creamos
+                if (!Directory.Exists(Path.GetDirectoryName(DirLog + "\\" + file))) Directory.CreateDirectory(Path.GetDirectoryName(DirLog + "\\" + file));
                 using (StreamWriter writer = new StreamWriter(DirLog + "\\" + file, true))
                 {
                     writer.WriteLine(String.Format("{0}\t{1}\t{2}", DateTime.Now, type, msg));
