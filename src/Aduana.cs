@@ -159,8 +159,9 @@ namespace PRIDAZO.ControlVentas
             {
                 response = null;
 
-                // A new client is built on every call and the static field is overwritten. The
-                // endpoint comes from the client's configuration.
+                // A new client is built on every call; the previous one is aborted before the
+                // static field is overwritten. The endpoint comes from the client's configuration.
+                if (wsClient != null) wsClient.Abort();
                 wsClient = new wgeszonafrancaventaminoristaSoapClient();
                 //Convertimos los datos obtenidos en un objeto aceptado por el WS
                 var aut = ConvertToWSAutenticacion(autenticacion);
@@ -254,6 +255,7 @@ namespace PRIDAZO.ControlVentas
             {
                 response = null;
 
+                if (wsClient != null) wsClient.Abort();
                 wsClient = new wgeszonafrancaventaminoristaSoapClient();
                 //Convertimos los datos obtenidos en un objeto aceptado por el WS
                 var aut = ConvertToWSAutenticacion(autenticacion);
@@ -337,6 +339,7 @@ namespace PRIDAZO.ControlVentas
             ResultadoEjecucionDummy res;
             try
             {
+                if (wsClient != null) wsClient.Abort();
                 wsClient = new wgeszonafrancaventaminoristaSoapClient();
 
                 ActivaTLS();
