@@ -36,7 +36,7 @@ namespace PRIDAZO.ControlVentas.Models
         public String NumItem { get; set; }
         public String NumSubItem { get; set; }
         /// <summary>
-        /// Quantity drawn from this destination; the shown code does not require that all Cantidad
+        /// Quantity drawn from this destination; nothing here requires that all Cantidad
         /// values on an item add up to Item.Cantidad.
         /// </summary>
         public decimal Cantidad { get; set; }
